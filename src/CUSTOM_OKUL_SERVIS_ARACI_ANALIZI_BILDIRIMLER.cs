@@ -4,8 +4,7 @@ using System.Windows.Markup;
 namespace NorveTor.OkulServisTakip.DataClasses
 {
     /// <summary>
-    /// TOP 100 without ORDER BY returns any 100 uncancelled notices of the student, not necessarily
-    /// the latest.
+    /// The latest 100 uncancelled notices of the student, newest first.
     /// </summary>
     [CreaEntity("CUSTOM_OKUL_SERVIS_ARACI_ANALIZI_BILDIRIMLER", EntityClass.CUSTOM_ENTITY, @"
 
@@ -14,6 +13,7 @@ SB.GONDERIM_TARIHI,
 SB.MSJ
 FROM OKUL_SERVIS_TAKIP.dbo.SERVISLER_BILDIRIMLER AS SB
 WHERE SB.IPTAL_TARIHI IS NULL AND SB.OGRENCI_ID = @OGRENCI_ID
+ORDER BY SB.GONDERIM_TARIHI DESC
 
 ")]
     public class CUSTOM_OKUL_SERVIS_ARACI_ANALIZI_BILDIRIMLER

@@ -6,7 +6,7 @@ namespace NorveTor.OkulServisTakip.DataClasses
 {
     /// <summary>
     /// Returns the trips of the vehicle that have started (SERVIS_TARIHI set) but not ended
-    /// (BITIS_TARIHI null); cancelled trips are not excluded.
+    /// (BITIS_TARIHI null) and are not cancelled (IPTAL_TARIHI null).
     /// </summary>
     [CreaEntity("CUSTOM_SERVIS", EntityClass.CUSTOM_ENTITY, @"
 SELECT 
@@ -16,6 +16,7 @@ FROM OKUL_SERVIS_TAKIP.dbo.SERVISLER AS S
 WHERE 
 S.SERVIS_TARIHI IS NOT NULL 
 AND S.BITIS_TARIHI IS NULL 
+AND S.IPTAL_TARIHI IS NULL 
 AND S.SERVIS_ARACI_ID = @SERVIS_ARACI_ID
 ")]
     public class CUSTOM_SERVIS

@@ -115,7 +115,7 @@ namespace NorveTor.OkulServisTakip.DataClasses.Tests
         }
 
         [Fact]
-        public void CUSTOM_SERVIS_ListsAVehiclesStartedUnfinishedTrips_WithTheirRouteName()
+        public void CUSTOM_SERVIS_ListsAVehiclesStartedUnfinishedUncancelledTrips_WithTheirRouteName()
         {
             var sabah = new GUZERGAHLAR { ADI = "Sabah" };
             var aksam = new GUZERGAHLAR { ADI = "Akşam" };
@@ -126,6 +126,7 @@ namespace NorveTor.OkulServisTakip.DataClasses.Tests
             db.Insert(new SERVISLER { SERVIS_ARACI_ID = 7, GUZERGAH_ID = aksam.ID, SERVIS_TARIHI = started });
             db.Insert(new SERVISLER { SERVIS_ARACI_ID = 7, GUZERGAH_ID = sabah.ID, SERVIS_TARIHI = started, BITIS_TARIHI = started.AddHours(1) });
             db.Insert(new SERVISLER { SERVIS_ARACI_ID = 7, GUZERGAH_ID = sabah.ID });
+            db.Insert(new SERVISLER { SERVIS_ARACI_ID = 7, GUZERGAH_ID = sabah.ID, SERVIS_TARIHI = started, IPTAL_TARIHI = started.AddMinutes(5) });
             db.Insert(new SERVISLER { SERVIS_ARACI_ID = 8, GUZERGAH_ID = sabah.ID, SERVIS_TARIHI = started });
 
             var rows = db.GetList<CUSTOM_SERVIS>(("SERVIS_ARACI_ID", 7));
