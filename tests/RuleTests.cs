@@ -4,7 +4,7 @@ using Xunit;
 
 namespace NorveTor.OkulServisTakip.DataClasses.Tests
 {
-    /// <summary>The rules that the jobs rest on, where a fault in a query or in the connection could hide.</summary>
+    /// <summary>The rules that the queries rest on, where a fault in a query or in the connection could hide.</summary>
     public class RuleTests : DatabaseTest
     {
         [Fact]

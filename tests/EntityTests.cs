@@ -4,8 +4,8 @@ using Xunit;
 
 namespace NorveTor.OkulServisTakip.DataClasses.Tests
 {
-    /// <summary>One test a job: rows saved through the table entities, read back through GetList.</summary>
-    public class JobTests : DatabaseTest
+    /// <summary>Rows saved through the table entities, read back through GetList: the table entities, then each query entity.</summary>
+    public class EntityTests : DatabaseTest
     {
         [Fact]
         public void TableEntities_AreSavedAndLoaded_WithTheirLookupColumns()
