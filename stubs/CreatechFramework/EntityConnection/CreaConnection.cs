@@ -54,15 +54,13 @@ namespace CreatechFramework.EntityConnection
             var columns = Columns(typeof(T));
             var sql = entity.EntityClass == EntityClass.CUSTOM_ENTITY ? entity.Query : TableQuery(entity, columns, parameters);
             using var reader = Command(sql, parameters).ExecuteReader();
+            var properties = Enumerable.Range(0, reader.FieldCount).Select(i => columns.FirstOrDefault(c => c.Column.Name == reader.GetName(i)).Property).ToArray();
             var list = new List<T>();
             while (reader.Read())
             {
                 var row = new T();
                 for (var i = 0; i < reader.FieldCount; i++)
-                {
-                    var property = columns.FirstOrDefault(c => c.Column.Name == reader.GetName(i)).Property;
-                    property?.SetValue(row, ConvertTo(reader.GetValue(i), property.PropertyType));
-                }
+                    properties[i]?.SetValue(row, ConvertTo(reader.GetValue(i), properties[i].PropertyType));
                 list.Add(row);
             }
             return list;
